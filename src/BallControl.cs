@@ -1793,6 +1793,13 @@ public class BallControl : MonoBehaviour {
 			{
 				PSFireBool = true;
 			}
+			
+			if ((col.gameObject).name == "Star")
+			{
+				StarLevel++;
+				Sound.ControlStarSound = 1;
+				Destroy (col.gameObject);
+			}
 		}
 	}
 	
