@@ -61,6 +61,8 @@ public static class Scenes
 
 		Box ("Ground", 2, -1, 24, 2, false);
 		Box ("Death", -4, 2, 1, 4, false);
+		// A crusher over the way back, out of reach but for a jump.
+		Box ("Davka", -2, 3, 1, 2, false);
 		Box ("Star", 3, 0.5f, 0.5f, 0.5f, true);
 		Box ("Star", 4.5f, 0.5f, 0.5f, 0.5f, true);
 		Box ("Star", 6, 0.5f, 0.5f, 0.5f, true);
@@ -78,8 +80,13 @@ public static class Scenes
 
 		Add<Flag> (Box ("ForSaved", 22, 1, 1, 2, true));
 		Add<Flag> (Place ("Flag", 23, 1)).Flagg = true;
+		// Past the checkpoint, stakes set flush in the ground, fire, an axe that grazes the top of
+		// the ball and a saw; metal passes them all.
+		Box ("StakeWood", 24, -0.1f, 1, 0.2f, false);
 		Box ("Fire", 26, 0.5f, 1, 1, true);
+		Box ("Topor", 28, 1.5f, 1, 1, false);
 		Box ("Saw", 30, 0.5f, 1, 1, true);
+		Box ("StakeMetal", 32, -0.1f, 1, 0.2f, false);
 		Box ("DeathSound", 34, 1, 2, 2, true);
 		Box ("Finish", 45, 2, 1, 4, true);
 
