@@ -1756,7 +1756,7 @@ public class BallControl : MonoBehaviour {
 				KillBall1 ();
 			}
 			
-			if ((col.gameObject).name == "Saw" && BallTypeNaw < 3)
+			else if ((col.gameObject).name == "Saw" && BallTypeNaw < 3)
 			{
 				KillBall2 ();
 			}
@@ -1854,7 +1854,7 @@ public class BallControl : MonoBehaviour {
 			if	(col.gameObject.name == "StakeMetal" || (col.gameObject).name == "MetalKill" || (col.gameObject).name == "Topor" || (col.gameObject).name == "Saw" 
 			     || (col.gameObject).name == "Davka" && FallowJump.YesJump == true)
 			{
-				if (BallTypeNaw < 3)
+				if (BallTypeNaw < 3 && BallKill == false)
 				{
 					Sound.ControlDeathSound = 1;
 					KillBall2 ();
