@@ -1,11 +1,10 @@
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using Xunit;
 
 /// <summary>
 /// Starts the example's program, as a player would, with its own saved progress, gives it the
-/// commands and returns what it printed.
+/// commands (split by ';') and returns what it printed.
 /// </summary>
 static class Play
 {
@@ -21,7 +20,6 @@ static class Play
 		start.RedirectStandardError = true;
 		using (Process game = Process.Start (start))
 		{
-			game.ErrorDataReceived += (sender, line) => { };
 			game.BeginErrorReadLine ();
 			game.StandardInput.Write (commands.Replace (';', '\n') + "\n");
 			game.StandardInput.Close ();
@@ -30,6 +28,14 @@ static class Play
 			File.Delete (prefsPath);
 			return output;
 		}
+	}
+
+	/// <summary>
+	/// Straight into a level through the loading screen, its scripts started.
+	/// </summary>
+	public static string Level (int number)
+	{
+		return "set LoadLevel.level_Name Level" + number + ";frames 102;";
 	}
 
 	/// <summary>
@@ -44,5 +50,22 @@ static class Play
 	public static float Number (string output, string field)
 	{
 		return float.Parse (Value (output, field), System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	/// <summary>
+	/// The position that the last pos printed for the object.
+	/// </summary>
+	public static float[] Position (string output, string name)
+	{
+		string line = output.Split ('\n').Last (l => l.StartsWith (name + " ("));
+		return line.Substring (name.Length + 2).TrimEnd (')', '\r').Split (", ").Select (n => float.Parse (n, System.Globalization.CultureInfo.InvariantCulture)).ToArray ();
+	}
+
+	/// <summary>
+	/// The saved progress as the prefs command printed it, to start the game again with.
+	/// </summary>
+	public static string Prefs (string output)
+	{
+		return string.Join ("\n", output.Split ('\n').Where (l => System.Text.RegularExpressions.Regex.IsMatch (l, "^\\w+=-?\\d+$"))) + "\n";
 	}
 }
