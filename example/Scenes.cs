@@ -83,11 +83,11 @@ public static class Scenes
 		// Past the checkpoint, stakes set flush in the ground, fire, an axe that grazes the top of
 		// the ball and a saw; metal passes them all.
 		Box ("StakeWood", 24, -0.1f, 1, 0.2f, false);
-		Box ("Fire", 26, 0.5f, 1, 1, true);
-		Box ("Topor", 28, 1.5f, 1, 1, false);
-		Box ("Saw", 30, 0.5f, 1, 1, true);
-		Box ("StakeMetal", 32, -0.1f, 1, 0.2f, false);
-		Box ("DeathSound", 34, 1, 2, 2, true);
+		Box ("Fire", 27, 0.5f, 1, 1, true);
+		Box ("Topor", 30, 1.5f, 1, 1, false);
+		Box ("Saw", 33, 0.5f, 1, 1, true);
+		Box ("StakeMetal", 36, -0.1f, 1, 0.2f, false);
+		Box ("DeathSound", 39, 1, 2, 2, true);
 		Box ("Finish", 45, 2, 1, 4, true);
 
 		// Behind the start, a rock falls into a pit that clears what enters it.
