@@ -107,6 +107,7 @@ public class BallControl : MonoBehaviour {
 		if (LevelHistory == false)
 		{
 			Defeat = false;
+			Sound.Defeat = false;
 			Kill = 0;
 			
 			// The starting position is the respawn point until a checkpoint replaces it.
@@ -255,6 +256,7 @@ public class BallControl : MonoBehaviour {
 			if (HeartLevel <= 0 && PositionKill <= 0)
 			{
 				Defeat = true;
+				Sound.Defeat = true;
 			}
 
 			// Wood burns up once the fire overlay reaches 0.5.

@@ -217,6 +217,8 @@ public class LevelTests
 		string output = Play.Run (die + "press Facebook;frames 1;press ButtonRestart;frames 1;get LoadLevel.level_Name", Seen);
 		Assert.Contains ("\"" + LanguageLabel.Defeat + "\" FonVictory", output);
 		Assert.Contains ("BallControl.HeartLevel = 0", output);
+		Assert.DoesNotContain ("PlayOneShot StarEnd", output);
+		Assert.Contains ("PlayOneShot ButtonSound", output);
 		Assert.Contains ("OpenURL https://play.google.com/store/apps/developer?id=Example+Studio", output);
 		Assert.Equal ("Level2", Play.Value (output, "LoadLevel.level_Name"));
 		string menu = Play.Run (die + "press ButtonGoToMenu;frames 102", Seen);
