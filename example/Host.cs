@@ -18,6 +18,7 @@ public class Host
 	Dictionary<(GameObject, GameObject), bool> contacts = new Dictionary<(GameObject, GameObject), bool> ();
 	HashSet<(GameObject, GameObject)> contacts3D = new HashSet<(GameObject, GameObject)> ();
 	Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo> ();
+	HashSet<string> reported = new HashSet<string> ();
 	string prefsPath;
 
 	public static void Main (string[] args)
@@ -232,8 +233,20 @@ public class Host
 		}
 		catch (Exception error)
 		{
-			Console.Error.WriteLine (error.GetType () + ": " + error.Message);
+			Report (error.GetType () + ": " + error.Message);
 			return false;
+		}
+	}
+
+	/// <summary>
+	/// Writes an error to standard error the first time it comes, as Unity's console does with
+	/// Collapse on.
+	/// </summary>
+	void Report (string error)
+	{
+		if (reported.Add (error))
+		{
+			Console.Error.WriteLine (error);
 		}
 	}
 
@@ -288,7 +301,7 @@ public class Host
 		}
 		catch (TargetInvocationException error)
 		{
-			Console.Error.WriteLine (error.InnerException.GetType () + ": " + error.InnerException.Message + " (" + script.GetType ().Name + "." + name + ")");
+			Report (error.InnerException.GetType () + ": " + error.InnerException.Message + " (" + script.GetType ().Name + "." + name + ")");
 		}
 	}
 

@@ -77,6 +77,8 @@ public class MenuTests
 		Assert.Contains ("\"" + LanguageLabel.Quit + "\" Quitname", output);
 		Assert.Equal ("False", Play.Value (output, "ControllerMenu.Exit"));
 		Assert.EndsWith ("Quit\n", output);
+		string levelSelect = Play.Run (InLevelSelect + "key Escape 1;get ControllerMenu.Exit");
+		Assert.Equal ("False", Play.Value (levelSelect, "ControllerMenu.Exit"));
 	}
 
 	[Fact]
