@@ -8,13 +8,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		string objectName;
-
-		public virtual string name
-		{
-			get { return objectName; }
-			set { objectName = value; }
-		}
+		public string name;
 
 		/// <summary>
 		/// Removes a game object from the scene, or a component from its game object.
@@ -81,12 +75,6 @@ namespace UnityEngine
 			get { return gameObject.transform; }
 		}
 
-		public override string name
-		{
-			get { return gameObject.name; }
-			set { gameObject.name = value; }
-		}
-
 		public T GetComponent<T> () where T : class
 		{
 			return gameObject.GetComponent<T> ();
@@ -99,11 +87,7 @@ namespace UnityEngine
 		public Vector3 localScale = new Vector3 (1, 1, 1);
 	}
 
-	public class Behaviour : Component
-	{
-	}
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		/// <summary>
 		/// Coroutines still running, each with the script that started it; the host resumes them
