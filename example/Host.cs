@@ -320,6 +320,17 @@ public class Host
 		}
 	}
 
+	/// <summary>
+	/// Sends a 2D contact message to the scripts of both objects, each with the other's collider
+	/// for a trigger message or a Collision2D for a collision message.
+	/// </summary>
+	void SendBoth (GameObject a, GameObject b, string name)
+	{
+		bool trigger = name.StartsWith ("OnTrigger");
+		SendAll (a, name, trigger ? (object)b.GetComponent<Collider2D> () : new Collision2D { gameObject = b });
+		SendAll (b, name, trigger ? (object)a.GetComponent<Collider2D> () : new Collision2D { gameObject = a });
+	}
+
 	static Vector2 Overlap (GameObject a, Vector2 sizeA, GameObject b, Vector2 sizeB)
 	{
 		Vector3 pa = a.transform.position;
@@ -426,16 +437,13 @@ public class Host
 			{
 				if (!contacts.ContainsKey (pair.Key))
 				{
-					SendAll (a, "OnTriggerEnter2D", b.GetComponent<Collider2D> ());
-					SendAll (b, "OnTriggerEnter2D", a.GetComponent<Collider2D> ());
+					SendBoth (a, b, "OnTriggerEnter2D");
 				}
-				SendAll (a, "OnTriggerStay2D", b.GetComponent<Collider2D> ());
-				SendAll (b, "OnTriggerStay2D", a.GetComponent<Collider2D> ());
+				SendBoth (a, b, "OnTriggerStay2D");
 			}
 			else
 			{
-				SendAll (a, "OnCollisionStay2D", new Collision2D { gameObject = b });
-				SendAll (b, "OnCollisionStay2D", new Collision2D { gameObject = a });
+				SendBoth (a, b, "OnCollisionStay2D");
 			}
 		}
 		foreach (KeyValuePair<(GameObject, GameObject), bool> pair in contacts)
@@ -444,8 +452,7 @@ public class Host
 			GameObject b = pair.Key.Item2;
 			if (!touching.ContainsKey (pair.Key) && GameObject.all.Contains (a) && GameObject.all.Contains (b))
 			{
-				SendAll (a, pair.Value ? "OnTriggerExit2D" : "OnCollisionExit2D", pair.Value ? (object)b.GetComponent<Collider2D> () : new Collision2D { gameObject = b });
-				SendAll (b, pair.Value ? "OnTriggerExit2D" : "OnCollisionExit2D", pair.Value ? (object)a.GetComponent<Collider2D> () : new Collision2D { gameObject = a });
+				SendBoth (a, b, pair.Value ? "OnTriggerExit2D" : "OnCollisionExit2D");
 			}
 		}
 		foreach ((GameObject, GameObject) pair in touching3D)
