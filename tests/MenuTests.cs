@@ -72,7 +72,7 @@ public class MenuTests
 	[Fact]
 	public void QuitAsksFirstNoKeepsTheGameAndYesQuits ()
 	{
-		string output = Play.Run (InMenu + "key Escape 1;get ControllerMenu.Exit;show;press No;frames 1;get ControllerMenu.Exit;press QuitButton;frames 1;press Yes;frames 1");
+		string output = Play.Run (InMenu + "key Escape 1;get ControllerMenu.Exit;show;press No;frames 1;get ControllerMenu.Exit;press QuitButton;frames 1;press Yes;frames 1;get ControllerMenu.Exit");
 		Assert.Contains ("ControllerMenu.Exit = True", output);
 		Assert.Contains ("\"" + LanguageLabel.Quit + "\" Quitname", output);
 		Assert.Equal ("False", Play.Value (output, "ControllerMenu.Exit"));

@@ -98,9 +98,13 @@ namespace UnityEngine
 			System.Console.WriteLine ("OpenURL " + url);
 		}
 
+		/// <summary>
+		/// Ends the program, as the game closes on a phone.
+		/// </summary>
 		public static void Quit ()
 		{
 			System.Console.WriteLine ("Quit");
+			System.Environment.Exit (0);
 		}
 	}
 }

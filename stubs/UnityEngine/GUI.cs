@@ -30,6 +30,8 @@ namespace UnityEngine
 		/// </summary>
 		public static List<Rect> groups = new List<Rect> ();
 
+		static bool endGroupReported;
+
 		static Rect Place (Rect rect)
 		{
 			if (groups.Count > 0)
@@ -95,8 +97,21 @@ namespace UnityEngine
 			BeginGroup (position);
 		}
 
+		/// <summary>
+		/// Closes the last open group; with none open, writes a GUI error to standard error the
+		/// first time, as Unity's console does with Collapse on, and the script goes on.
+		/// </summary>
 		public static void EndGroup ()
 		{
+			if (groups.Count == 0)
+			{
+				if (!endGroupReported)
+				{
+					endGroupReported = true;
+					System.Console.Error.WriteLine ("GUI Error: EndGroup with no group open");
+				}
+				return;
+			}
 			groups.RemoveAt (groups.Count - 1);
 		}
 	}
