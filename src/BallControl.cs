@@ -420,7 +420,9 @@ public class BallControl : MonoBehaviour {
 				
 			}
 			
-			if (BallKill == false && Finish == false && Defeat == false && Pause == false)
+			// Keys ask for a form only while changes remain, as the touch menu opens only then;
+			// otherwise a respawn would apply the unpaid form.
+			if (BallKill == false && Finish == false && Defeat == false && Pause == false && BallKilkist > 0)
 			{
 				if (Input.GetKey (KeyCode.LeftArrow))
 				{
@@ -1701,7 +1703,7 @@ public class BallControl : MonoBehaviour {
 						}
 					
 						
-						transform.position = Vector3.MoveTowards(transform.position, new Vector2(transform.position.x, Swim.Surface), movement.y * Time.deltaTime);
+						transform.position = Vector3.MoveTowards(transform.position, new Vector2(transform.position.x, Swim.Surface), MoveSwim * Time.deltaTime);
 						
 						// Once the ball sits exactly on the surface, snapping stops until it
 						// leaves the band.

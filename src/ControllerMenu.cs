@@ -424,9 +424,14 @@ public class ControllerMenu : MonoBehaviour
 		if(TouchControl == false)
 		{
 			TouchControl = true;
-			// Screen touch coordinates start at the bottom left, as Unity uses them.
-			TouchScreen = Input.touches[0].position.x;
-			TouchControl = false;
+			// Screen touch coordinates start at the bottom left, as Unity uses them. With no
+			// finger down TouchControl stays set, so the next touch is read once CPL rests on a
+			// page.
+			if(Input.touchCount > 0)
+			{
+				TouchScreen = Input.touches[0].position.x;
+				TouchControl = false;
+			}
 		}
 		
 			// Only touches in a band one screen height wide, centred horizontally, count as

@@ -55,9 +55,9 @@ public class LoadLevel : MonoBehaviour
 				X = Screen.width; 
 				Y = Screen.height;
 
-				// C is the bar's full width: with a 1920x1080 screen, 1920 - 90 = 1830, so at L =
-				// 50 the fill is 915 pixels.
-				C = X - Y / 12;
+				// C is the bar's full width, that of its track: with a 1920x1080 screen, 1920 - 180 =
+				// 1740, so at L = 50 the fill is 870 pixels.
+				C = X - Y / 6;
 
 				StartCoroutine ("launchLevel"); 
 		}

@@ -68,6 +68,9 @@ public class LevelTests
 		Assert.Contains ("Rigidbody2D.mass = 1\nRigidbody2D.gravityScale = 1\nBallControl.jumpHeight = 700\nBallControl.BallKilkist = 0\n", output);
 		Assert.Equal ("1", Play.Value (output, "BallControl.BallTypeNaw"));
 		Assert.Equal (3, Count (output, "PlayOneShot TransformationSound"));
+		// A key with no changes left asks for nothing, so the respawn keeps paper.
+		string respawn = Play.Run (Start + "key UpArrow 1;key RightArrow 1;key LeftArrow 1;key UpArrow 1;key A 70;frames 2;get BallControl.HeartLevel;get Rigidbody2D.mass", Seen);
+		Assert.Contains ("BallControl.HeartLevel = 2\nRigidbody2D.mass = 1\n", respawn);
 	}
 
 	[Fact]

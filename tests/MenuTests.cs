@@ -136,8 +136,11 @@ public class MenuTests
 	[Fact]
 	public void ASwipeOrTheArrowsMoveBetweenTheSetsAndBackReturnsToTheMenu ()
 	{
+		string errors;
 		string output = Play.Run (InLevelSelect + "touch 1200 500 3;touch 1000 500 3;touch 900 500 3;frames 80;get ControllerMenu.CPL;"
-			+ "press ButtonLeft;frames 80;get ControllerMenu.CPL;press ButtonRight;frames 80;get ControllerMenu.CPL;press ButtonBack;frames 70;get ControllerMenu.CPM");
+			+ "press ButtonLeft;frames 80;get ControllerMenu.CPL;press ButtonRight;frames 80;get ControllerMenu.CPL;press ButtonBack;frames 70;get ControllerMenu.CPM", "", out errors);
+		// With no finger down the swipe code reads no touch.
+		Assert.Equal ("", errors);
 		Assert.Contains ("ControllerMenu.CPL = -1920\nPlayOneShot ButtonSound\nControllerMenu.CPL = 0", output);
 		Assert.Equal ("-1920", Play.Value (output, "ControllerMenu.CPL"));
 		Assert.Equal ("0", Play.Value (output, "ControllerMenu.CPM"));

@@ -10,6 +10,15 @@ static class Play
 {
 	public static string Run (string commands, string prefs = "")
 	{
+		string errors;
+		return Run (commands, prefs, out errors);
+	}
+
+	/// <summary>
+	/// As Run, with what the game wrote to standard error as well.
+	/// </summary>
+	public static string Run (string commands, string prefs, out string errors)
+	{
 		string prefsPath = Path.GetTempFileName ();
 		File.WriteAllText (prefsPath, prefs);
 		ProcessStartInfo start = new ProcessStartInfo ("dotnet");
@@ -20,11 +29,12 @@ static class Play
 		start.RedirectStandardError = true;
 		using (Process game = Process.Start (start))
 		{
-			game.BeginErrorReadLine ();
+			System.Threading.Tasks.Task<string> error = game.StandardError.ReadToEndAsync ();
 			game.StandardInput.Write (commands.Replace (';', '\n') + "\n");
 			game.StandardInput.Close ();
 			string output = game.StandardOutput.ReadToEnd ();
 			game.WaitForExit ();
+			errors = error.Result;
 			File.Delete (prefsPath);
 			return output;
 		}
